@@ -19,16 +19,20 @@ public class SelectCar : MonoBehaviour
 	{
 		if (clickCount < 4)
 		{
-			clickCount++;
-			iTween.MoveTo(trucks, iTween.Hash("x", trucks.transform.localPosition.x - step, "time", 0.5, "easetype", iTween.EaseType.easeOutCubic, "islocal", true));
+			slide(1);
 		}
 	}
 	public void rightmove()
 	{
 		if (clickCount > 0)
 		{
-			clickCount--;
-			iTween.MoveTo(trucks, iTween.Hash("x", trucks.transform.localPosition.x + step, "time", 0.5, "easetype", iTween.EaseType.easeOutCubic, "islocal", true));
+			slide(-1);
 		}
+	}
+	// The row moves left by one step for each truck passed.
+	void slide(int trucksPassed)
+	{
+		clickCount += trucksPassed;
+		iTween.MoveTo(trucks, iTween.Hash("x", trucks.transform.localPosition.x - trucksPassed * step, "time", 0.5, "easetype", iTween.EaseType.easeOutCubic, "islocal", true));
 	}
 }
