@@ -80,18 +80,18 @@ public class selectedBikeData : MonoBehaviour
 					selectedbike = "Bus2";
 					goToOtherLevel();
 				}
-				// The same thresholds gate selection, so a click on a locked truck does nothing.
-				if (hit.transform.name == "bus3" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 3)
+				// The same thresholds, or a bought truck, gate selection, so a click on a locked truck does nothing.
+				if (hit.transform.name == "bus3" && (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 3 || PlayerPrefs.GetString(gameEnum.Bus3unlocked) == "true"))
 				{
 					selectedbike = "Bus3";
 					goToOtherLevel();
 				}
-				if (hit.transform.name == "bus4" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 5)
+				if (hit.transform.name == "bus4" && (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 5 || PlayerPrefs.GetString(gameEnum.Bus4unlocked) == "true"))
 				{
 					selectedbike = "Bus4";
 					goToOtherLevel();
 				}
-				if (hit.transform.name == "bus5" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 7)
+				if (hit.transform.name == "bus5" && (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 7 || PlayerPrefs.GetString(gameEnum.Bus5unlocked) == "true"))
 				{
 					selectedbike = "Bus5";
 					goToOtherLevel();
@@ -127,17 +127,17 @@ public class selectedBikeData : MonoBehaviour
 	/// </summary>
 	public void checkBikesLockStatus()
 	{
-		if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 3)
+		if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 3 || PlayerPrefs.GetString(gameEnum.Bus3unlocked) == "true")
 		{
 			lock3.gameObject.SetActive(false);
 			truck3txt.gameObject.SetActive(false);
 		}
-		if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 5)
+		if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 5 || PlayerPrefs.GetString(gameEnum.Bus4unlocked) == "true")
 		{
 			lock4.gameObject.SetActive(false);
 			truck4txt.gameObject.SetActive(false);
 		}
-		if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 7)
+		if (PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) > 7 || PlayerPrefs.GetString(gameEnum.Bus5unlocked) == "true")
 		{
 			lock5.gameObject.SetActive(false);
 			truck5txt.gameObject.SetActive(false);

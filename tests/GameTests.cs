@@ -260,5 +260,11 @@ public class GameTests
 		Assert.Equal(trucks, PlayerPrefs.GetString(gameEnum.Bus2unlocked));
 		Assert.Equal(trucks, PlayerPrefs.GetString(gameEnum.Bus5unlocked));
 		Assert.Equal(noAds, PlayerPrefs.GetString(gameEnum.NoAds));
+
+		// Bought trucks are free in truck selection, whatever the progress.
+		Host.Load("TruckSelection");
+		Assert.Equal(trucks == "false", Active("lock5"));
+		Tap("bus5");
+		Assert.Equal(trucks == "true" ? "LEVELSELECTION" : "TruckSelection", Scene);
 	}
 }
