@@ -4,7 +4,7 @@ using UnityEngine;
 /// </summary>
 public class Levelselection : MonoBehaviour
 {
-	public static string selectedbike;
+	public static string selectedlevel;
 	public GameObject lock2, lock3, lock4, lock5, lock6, lock7, lock8, lock9, lock10;
 	public GameObject homebtn, moregamesbtn, levels, unlockall;
 	RaycastHit hit = new RaycastHit();
@@ -16,7 +16,7 @@ public class Levelselection : MonoBehaviour
 		// Locks are checked once when the screen opens, not every frame as on the truck screen.
 		// Progress made while here shows only on the next visit.
 		SelectCar.clickCount = 0;
-		checkBikesLockStatus();
+		checkLevelsLockStatus();
 		anim();
 	}
 	private void anim()
@@ -41,55 +41,55 @@ public class Levelselection : MonoBehaviour
 				// The ray reaches 1000 units, ten times the truck screen's range.
 				if (hit.transform.name == "level1")
 				{
-					// selectedbike holds the scene name passed to the loading screen, for example
+					// selectedlevel holds the scene name passed to the loading screen, for example
 					// "LEVEL1".
-					selectedbike = "LEVEL1";
-					MonoBehaviour.print(selectedbike + "got selected");
+					selectedlevel = "LEVEL1";
+					MonoBehaviour.print(selectedlevel + "got selected");
 					goToOtherLevel();
 				}
 				if (hit.transform.name == "level2" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 2)
 				{
-					selectedbike = "LEVEL2";
+					selectedlevel = "LEVEL2";
 					goToOtherLevel();
 				}
 				if (hit.transform.name == "level3" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 3)
 				{
-					selectedbike = "LEVEL3";
+					selectedlevel = "LEVEL3";
 					goToOtherLevel();
 				}
 				if (hit.transform.name == "level4" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 4)
 				{
-					selectedbike = "LEVEL4";
+					selectedlevel = "LEVEL4";
 					goToOtherLevel();
 				}
 				if (hit.transform.name == "level5" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 5)
 				{
-					selectedbike = "LEVEL5";
+					selectedlevel = "LEVEL5";
 					goToOtherLevel();
 				}
 				if (hit.transform.name == "level6" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 6)
 				{
-					selectedbike = "LEVEL6";
+					selectedlevel = "LEVEL6";
 					goToOtherLevel();
 				}
 				if (hit.transform.name == "level7" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 7)
 				{
-					selectedbike = "LEVEL7";
+					selectedlevel = "LEVEL7";
 					goToOtherLevel();
 				}
 				if (hit.transform.name == "level8" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 8)
 				{
-					selectedbike = "LEVEL8";
+					selectedlevel = "LEVEL8";
 					goToOtherLevel();
 				}
 				if (hit.transform.name == "level9" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 9)
 				{
-					selectedbike = "LEVEL9";
+					selectedlevel = "LEVEL9";
 					goToOtherLevel();
 				}
 				if (hit.transform.name == "level10" && PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 10)
 				{
-					selectedbike = "LEVEL10";
+					selectedlevel = "LEVEL10";
 					goToOtherLevel();
 				}
 			}
@@ -105,14 +105,14 @@ public class Levelselection : MonoBehaviour
 		}
 		else
 		{
-			Loading.levelName = selectedbike;
+			Loading.levelName = selectedlevel;
 			Application.LoadLevel("Loading");
 		}
 	}
 	/// <summary>
 	/// this function checks the level locks status
 	/// </summary>
-	public void checkBikesLockStatus()
+	public void checkLevelsLockStatus()
 	{
 		// Uses the same at-least-N rule as the click checks. Locks are only hidden here, never
 		// shown again, so a hidden lock stays hidden for this screen.
