@@ -50,7 +50,7 @@ public class Onbtnclick : MonoBehaviour
                 PromiseAdsManager.Instance.ShowMoreGamesNew();
                 break;
             case "shareicon":
-                selectedBikeData.mee.UnlockShareTruck();
+                selectedBikeData.obj.UnlockShareTruck();
                 break;
             case "sharebut":
                 IntegerMoreGames.Share();

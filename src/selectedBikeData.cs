@@ -10,14 +10,14 @@ public class selectedBikeData : MonoBehaviour
 	private int bikesUnlocked;
 	RaycastHit hit = new RaycastHit();
 	Ray ray;
-	public static selectedBikeData mee;
+	public static selectedBikeData obj;
 	public static bool cameFromLevelCompeter;
 
 
 	// Use this for initialization, unlocks the trucks earned through the unlocked levels and refreshes their locks
 	void Start()
 	{
-		mee = this;
+		obj = this;
 		SelectCar.clickCount = 0;
 		// Truck unlock thresholds: LevelsUnlocked above 3, 5 and 7 frees trucks 3, 4 and 5. For
 		// example, LevelsUnlocked of 4 (three levels cleared) frees truck 3. The flags are only
