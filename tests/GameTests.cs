@@ -1,5 +1,5 @@
-// The game's jobs, driven through the example's scenes as a player would. One class, so the tests
-// run one at a time: they share the engine's statics.
+// What the game's screens do, driven through the example's scenes as a player would. One class,
+// so the tests run one at a time: they share the engine's statics.
 using System.Linq;
 using UnityEngine;
 using Xunit;
